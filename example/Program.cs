@@ -1,4 +1,4 @@
-// The start, in the engine's place: builds the scene, sends input, runs frames, prints the scene.
+// The start, in the engine's place: builds the scene, sends input, runs frames.
 using System.Reflection;
 using UnityEngine;
 
@@ -13,6 +13,8 @@ foreach (GameObject fan in fans)
 GameObject stick = Program.Stick();
 UICamera.lastTouchPosition = new Vector2(100, 50);
 foreach (object input in new object[] { true, new Vector2(10, 5), new Vector2(10, 5), false }) {
+    if (input is Vector2 delta)
+        UICamera.lastTouchPosition += delta;
     stick.SendMessage(input is bool ? "OnPress" : "OnDrag", input);
     stick.SendMessage("Update");
     Console.WriteLine(stick.GetComponent<UILabel>().text);
@@ -37,7 +39,7 @@ public partial class Program {
         return stick.AddComponent<JoystickTest>().gameObject;
     }
 
-    // Each widget field gets an object of its own, each icon list an icon a gun named by its gunKey.
+    // Each widget field gets an object of its own; icons are named by the guns' keys.
     public static UpgradePanel Panel() {
         new GameObject("moreMoney").AddComponent<MoreMoneyPanel>().prompt = new("prompt") { activeSelf = false };
         GameObject panelObject = new("upgradePanel") { activeSelf = false };

@@ -10,7 +10,7 @@ public class GunAttribute {
     public float[] rateLevelGrowth;
     public float[] magazineLevelGrowth;
     public float[] reloadSpeedLevelGrowth;
-    // The price of going from each level to the next.
+    // The price of each level's upgrade.
     public float[] upgradePriceLevelGrowth;
 
     public int Level {

@@ -2,7 +2,7 @@ using System.Numerics;
 using UnityEngine;
 using Xunit;
 
-// The jobs on the example's scene, in one class since the statics are shared.
+// The jobs on the example's scene, in one class, as the statics are shared.
 public class Tests {
 
     [Fact]
