@@ -65,7 +65,7 @@ public class UpgradePanel : MonoBehaviour {
     }
 
     public void OnUpgrade() {
-        GunAttribute gunAttr = Data.Self[Data.Self.CurrentChooseGun] as GunAttribute;
+        GunAttribute gunAttr = Data.Self[Data.Self.CurrentChooseGun];
         if (gunAttr.Level < 6) {
             // With too little money, the more-money prompt opens and both level and money stay
             // unchanged.
@@ -80,7 +80,7 @@ public class UpgradePanel : MonoBehaviour {
     }
 
     public void OnUpdate() {
-        GunAttribute gunAttr = Data.Self[Data.Self.CurrentChooseGun] as GunAttribute;
+        GunAttribute gunAttr = Data.Self[Data.Self.CurrentChooseGun];
 
         // Each level fills a fifth of the star, so level 3 gives 0.6 and level 5 fills it.
         curLevelStar.fillAmount = .2f * gunAttr.Level;
